@@ -79,7 +79,7 @@ namespace TheBloodSugarTrick.Droid
 
 		private void SetupView()
 		{
-			SetContentView(Resource.Layout.ExerciseView);
+			SetContentView(Resource.Layout.Exercise);
 			SetupIcons();
 			SetupButtons();
 			SetupDescription();
@@ -108,7 +108,7 @@ namespace TheBloodSugarTrick.Droid
 		private void SetupDescription()
 		{
 			TextView description = FindViewById<TextView>(Resource.Id.exerciseDescriptionText);
-			description.SetHtmlAsFormattedText(Resource.String.MoveToLower);
+			description.SetHtmlAsFormattedText(Resource.String.exerciseDescriptionHtmlBodyContent);
 		}
 
 		private void GetFoodConfiguration()
@@ -125,7 +125,7 @@ namespace TheBloodSugarTrick.Droid
 		{
 			BitmapFactory.Options opt = new BitmapFactory.Options();
 			opt.InJustDecodeBounds = true;
-			BitmapFactory.DecodeResource(Resources, Resource.Drawable.icon, opt);
+			BitmapFactory.DecodeResource(Resources, Resource.Drawable.app_icon, opt);
 			iconViewBaseOffset = opt.OutWidth / 3;
 		}
 
@@ -234,10 +234,10 @@ namespace TheBloodSugarTrick.Droid
 		private List<ImageView> AllFoodIconsOrdered()
 		{
 			List<ImageView> list = new List<ImageView>();
-			list.Add(FindViewById<ImageView>(Resource.Id.foodIcon0));
-			list.Add(FindViewById<ImageView>(Resource.Id.foodIcon1));
-			list.Add(FindViewById<ImageView>(Resource.Id.foodIcon2));
-			list.Add(FindViewById<ImageView>(Resource.Id.foodIcon3));
+			list.Add(FindViewById<ImageView>(Resource.Id.icon1));
+			list.Add(FindViewById<ImageView>(Resource.Id.icon2));
+			list.Add(FindViewById<ImageView>(Resource.Id.icon3));
+			list.Add(FindViewById<ImageView>(Resource.Id.icon4));
 			return list;
 		}
 

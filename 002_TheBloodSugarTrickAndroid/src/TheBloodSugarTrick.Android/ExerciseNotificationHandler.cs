@@ -29,8 +29,8 @@ namespace TheBloodSugarTrick.Droid
 		public static void DisplayNotification(Context context)
 		{
 			Notification notification = 
-				CreateNotification(context, context.Resources.GetString(Resource.String.notification_message_title),
-				                   context.Resources.GetString(Resource.String.notification_message));
+				CreateNotification(context, context.Resources.GetString(Resource.String.notificationTitle),
+				                   context.Resources.GetString(Resource.String.notificationText));
 			DisplayNotification(context, notification);
 		}
 
@@ -41,8 +41,8 @@ namespace TheBloodSugarTrick.Droid
 		public static void DisplaySnoozeNotification(Context context)
 		{
             Notification notification =
-                CreateNotification(context, context.Resources.GetString(Resource.String.notification_snooze_message_title),
-                                   context.Resources.GetString(Resource.String.notification_snooze_message));
+                CreateNotification(context, context.Resources.GetString(Resource.String.snoozeNotificationTitle),
+                                   context.Resources.GetString(Resource.String.snoozeNotificationText));
 			DisplayNotification(context, notification);
 		}
 
@@ -61,7 +61,7 @@ namespace TheBloodSugarTrick.Droid
 			NotificationCompat.Builder builder = new NotificationCompat.Builder(context)
 				.SetContentTitle(title)
 				.SetContentText(text)
-				.SetSmallIcon(Resource.Drawable.Icon)
+				.SetSmallIcon(Resource.Drawable.notification_icon)
 				.SetSound(RingtoneManager.GetDefaultUri(RingtoneType.Notification))
 				.SetContentIntent(CreatePendingIntent(context))
 				.SetOnlyAlertOnce(ShouldOnlyAlertOnce());
@@ -105,7 +105,7 @@ namespace TheBloodSugarTrick.Droid
 
 		private static Bitmap CreateLargeIconV11(Context context)
 		{
-			BitmapDrawable bitmapDrawable = context.Resources.GetDrawable(Resource.Drawable.notification_large_icon) as BitmapDrawable;
+			BitmapDrawable bitmapDrawable = context.Resources.GetDrawable(Resource.Drawable.notification_icon_large) as BitmapDrawable;
 			Bitmap inputBitmap = bitmapDrawable.Bitmap;
 
 			int mediumIconHeight = (int)context.Resources.GetDimension(Android.Resource.Dimension.NotificationLargeIconHeight);

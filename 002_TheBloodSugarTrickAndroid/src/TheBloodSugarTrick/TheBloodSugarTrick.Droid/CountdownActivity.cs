@@ -38,7 +38,7 @@ namespace TheBloodSugarTrick.Droid
 				
 		public CountdownActivity ()
 		{
-			TrackingName = "HomeScreen";
+			TrackingName = "CountdownScreen";
 		}
 
 		protected override void OnCreate (Bundle bundle)

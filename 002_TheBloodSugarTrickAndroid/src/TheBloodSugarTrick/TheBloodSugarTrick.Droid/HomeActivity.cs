@@ -225,7 +225,7 @@ namespace TheBloodSugarTrick.Droid
 
 		private TextView GetCountdownText (FoodType foodType)
 		{
-			return FindViewWithResourceName ("countdown" + foodType.ToString ()) as TextView;
+			return this.FindViewWithResourceName ("countdown" + foodType.ToString ()) as TextView;
 		}
 
 		private void FoodButtonTouched (object sender, EventArgs e)
