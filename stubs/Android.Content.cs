@@ -186,7 +186,6 @@ namespace Android.Content.PM
 
 	public enum LaunchMode
 	{
-		Multiple = 0,
 		SingleTask = 2
 	}
 }

@@ -31,8 +31,6 @@ namespace Android.Graphics
 			public bool InJustDecodeBounds { get; set; }
 
 			public int OutWidth { get; set; }
-
-			public int OutHeight { get; set; }
 		}
 
 		public static Bitmap DecodeResource(Resources res, int id, Options opts = null)
@@ -48,7 +46,6 @@ namespace Android.Graphics
 				return bitmap;
 			}
 			opts.OutWidth = bitmap.Width;
-			opts.OutHeight = bitmap.Height;
 			return opts.InJustDecodeBounds ? null : bitmap;
 		}
 

@@ -28,7 +28,7 @@ namespace Android.Stubs
 		internal static readonly SortedDictionary<int, Notification> Notifications = new SortedDictionary<int, Notification>();
 		internal static bool AnalyticsOptOut;
 
-		public static Assembly App { get; private set; }
+		internal static Assembly App { get; private set; }
 		internal static string PackageName { get; private set; }
 		internal static Dictionary<int, (string Type, string Name)> ResourceNames { get; private set; }
 		internal static Dictionary<string, string> Strings { get; private set; }
