@@ -18,7 +18,7 @@ namespace Android.Stubs
 	{
 		internal static readonly XNamespace AndroidNamespace = "http://schemas.android.com/apk/res/android";
 
-		private static readonly List<(DateTime Due, object Callback)> queue = new List<(DateTime, object)>();
+		private static readonly List<(DateTime Due, IRunnable Callback)> queue = new List<(DateTime, IRunnable)>();
 		private static Intent lastTaskBaseIntent;
 
 		internal static readonly List<Activity> Activities = new List<Activity>();
@@ -132,24 +132,24 @@ namespace Android.Stubs
 			}
 		}
 
-		internal static void Post(object callback, TimeSpan delay)
+		internal static void Post(IRunnable callback, TimeSpan delay)
 		{
 			queue.Add((DateTime.UtcNow + delay, callback));
 		}
 
-		internal static void RemoveCallbacks(object callback)
+		internal static void RemoveCallbacks(IRunnable callback)
 		{
 			queue.RemoveAll(message => message.Callback == callback);
 		}
 
 		internal static void StartActivity(Intent intent)
 		{
-			Post(new Action(() => Start(intent)), TimeSpan.Zero);
+			Post(new Runnable(() => Start(intent)), TimeSpan.Zero);
 		}
 
 		internal static void Finish(Activity activity)
 		{
-			Post(new Action(() => Remove(activity)), TimeSpan.Zero);
+			Post(new Runnable(() => Remove(activity)), TimeSpan.Zero);
 		}
 
 		internal static Stream Open(string resourceName)
@@ -177,11 +177,7 @@ namespace Android.Stubs
 			}
 			var callback = queue[next].Callback;
 			queue.RemoveAt(next);
-			if (callback is IRunnable runnable) {
-				runnable.Run();
-			} else {
-				((Action)callback)();
-			}
+			callback.Run();
 			return true;
 		}
 
