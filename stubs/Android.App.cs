@@ -170,6 +170,12 @@ namespace Android.App
 			}
 		}
 
+		/// <summary>Drops the record, so that NoCreate no longer finds it.</summary>
+		public void Cancel()
+		{
+			Device.PendingIntents.Remove(this);
+		}
+
 		private static PendingIntent Get(bool broadcast, int requestCode, Intent intent, PendingIntentFlags flags)
 		{
 			var existing = Device.PendingIntents.FirstOrDefault(record => record.broadcast == broadcast

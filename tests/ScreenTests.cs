@@ -76,6 +76,7 @@ namespace Tests
 			Assert.Equal("20", View<TextView>(Resource.Id.countdownSweets).Text);
 			Assert.False(StoredCountdowns().CountdownForFood(FoodType.Drinks).IsRunning());
 			Assert.Single(Device.Alarms);
+			Assert.False(AlarmScheduler.HasAlarm(Context, FoodType.Drinks));
 		}
 
 		[Fact]

@@ -34,6 +34,7 @@ namespace TheBloodSugarTrick.Droid
 			PendingIntent pendingIntent = CreatePendingIntent(context, foodType, NoPendingIntentFlags, NoExtra);
 			AlarmManager alarmManager = context.GetSystemService(Context.AlarmService) as AlarmManager;
 			alarmManager.Cancel(pendingIntent);
+			pendingIntent.Cancel();
 		}
 
 		public static bool HasAlarm(Context context, FoodType foodType)
