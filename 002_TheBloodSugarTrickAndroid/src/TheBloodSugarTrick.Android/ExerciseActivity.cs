@@ -206,11 +206,9 @@ namespace TheBloodSugarTrick.Droid
 		private void UpdateIcons()
 		{
 			for (int i = 0; i < foodTypes.Count; i++) {
-				int iconResourceId;
 				FoodAttributes attributes = foodConfiguration.AttributesForFood(foodTypes[i]);
-				iconResourceId = attributes.IconResourceId;
 				foodIcons[i].Visibility = ViewStates.Visible;
-				foodIcons[i].SetImageResource(iconResourceId);
+				foodIcons[i].SetImageResource(attributes.IconResourceId);
 				foodIcons[i].SetPadding(0, 0, iconViewBaseOffset * i, 0);
 			}
 			// Hide any unused icons.
