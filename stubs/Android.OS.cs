@@ -26,6 +26,7 @@ namespace Android.OS
 
 	public enum BuildVersionCodes
 	{
+		Honeycomb = 11,
 		Kitkat = 19
 	}
 

@@ -65,7 +65,7 @@ namespace TheBloodSugarTrick.Droid
 				.SetSound(RingtoneManager.GetDefaultUri(RingtoneType.Notification))
 				.SetContentIntent(CreatePendingIntent(context))
 				.SetOnlyAlertOnce(ShouldOnlyAlertOnce());
-			if ((int)Build.VERSION.SdkInt >= 11) {
+			if (Build.VERSION.SdkInt >= BuildVersionCodes.Honeycomb) {
 				builder.SetLargeIcon(CreateLargeIconV11(context));
 			}
 			return new NotificationCompat.BigTextStyle(builder).BigText(text).Build();
@@ -108,9 +108,9 @@ namespace TheBloodSugarTrick.Droid
 			BitmapDrawable bitmapDrawable = context.Resources.GetDrawable(Resource.Drawable.notification_icon_large) as BitmapDrawable;
 			Bitmap inputBitmap = bitmapDrawable.Bitmap;
 
-			int mediumIconHeight = (int)context.Resources.GetDimension(Android.Resource.Dimension.NotificationLargeIconHeight);
+			int notificationIconHeight = (int)context.Resources.GetDimension(Android.Resource.Dimension.NotificationLargeIconHeight);
 			int notificationIconWidth = (int)context.Resources.GetDimension(Android.Resource.Dimension.NotificationLargeIconWidth);
-			int iconDimen = notificationIconWidth >= mediumIconHeight ? notificationIconWidth : mediumIconHeight;
+			int iconDimen = notificationIconWidth >= notificationIconHeight ? notificationIconWidth : notificationIconHeight;
 
 			return Bitmap.CreateScaledBitmap(inputBitmap, iconDimen, iconDimen, false);
 		}
