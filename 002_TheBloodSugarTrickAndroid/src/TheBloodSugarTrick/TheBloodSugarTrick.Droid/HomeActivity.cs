@@ -97,11 +97,11 @@ namespace TheBloodSugarTrick.Droid
 
 		private void SynchronizeLinebreaksOfButtons (Button button, Button button2)
 		{
-			var linebreakRatio = button.Text.NumberOfNewlines () - button2.Text.NumberOfNewlines ();
-			if (linebreakRatio < 0) {
-				button.Text = button.Text.WithAddedNewlines (-linebreakRatio);
-			} else if (linebreakRatio > 0) {
-				button2.Text = button2.Text.WithAddedNewlines (linebreakRatio);
+			var linebreakDifference = button.Text.NumberOfNewlines () - button2.Text.NumberOfNewlines ();
+			if (linebreakDifference < 0) {
+				button.Text = button.Text.WithAddedNewlines (-linebreakDifference);
+			} else if (linebreakDifference > 0) {
+				button2.Text = button2.Text.WithAddedNewlines (linebreakDifference);
 			}
 		}
 
